@@ -1,0 +1,1 @@
+<%@ Page MasterPageFile="~/Site.master" CodeFile="Default.aspx.cs" Inherits="_Default" %>

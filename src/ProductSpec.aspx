@@ -1,0 +1,1 @@
+<%@ Page MasterPageFile="~/Site.master" CodeFile="ProductSpec.aspx.cs" Inherits="ProductSpec" %>
