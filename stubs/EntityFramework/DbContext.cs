@@ -56,10 +56,10 @@ namespace System.Data.Entity
 
         void Save()
         {
+            var sql = string.Format("INSERT INTO \"{0}\" (\"{1}\") VALUES (@{2})", table, string.Join("\", \"", columns), string.Join(", @", columns));
             foreach (var entity in added)
             {
-                var command = new NpgsqlCommand(string.Format("INSERT INTO \"{0}\" (\"{1}\") VALUES (@{2})",
-                    table, string.Join("\", \"", columns), string.Join(", @", columns)), context.Connection);
+                var command = new NpgsqlCommand(sql, context.Connection);
                 foreach (var column in columns)
                     command.Parameters.AddWithValue(column, typeof(TEntity).GetProperty(column).GetValue(entity));
                 command.ExecuteNonQuery();
