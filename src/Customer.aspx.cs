@@ -18,10 +18,9 @@ public partial class Customer : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            List<WebOfferSystem.Core.Models.Customer> CustomerList = new List<WebOfferSystem.Core.Models.Customer>();
             using (LevgeContext db = new LevgeContext())
             {
-                CustomerList = db.Customers.ToList();
+                List<WebOfferSystem.Core.Models.Customer> CustomerList = db.Customers.ToList();
                 RpCustomers.DataSource = CustomerList;
                 RpCustomers.DataBind();
             }
@@ -41,8 +40,7 @@ public partial class Customer : System.Web.UI.Page
                 // repeater within the same postback.
                 db.Customers.Add(Customer);
                 db.SaveChanges();
-                List<WebOfferSystem.Core.Models.Customer> CustomerList = new List<WebOfferSystem.Core.Models.Customer>();
-                CustomerList = db.Customers.ToList();
+                List<WebOfferSystem.Core.Models.Customer> CustomerList = db.Customers.ToList();
                 RpCustomers.DataSource = CustomerList;
                 RpCustomers.DataBind();
                 // Clearing the inputs after saving keeps a repeated click from adding the same

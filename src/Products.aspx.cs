@@ -18,10 +18,9 @@ public partial class Products : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            List<WebOfferSystem.Core.Models.Product> ProductList = new List<WebOfferSystem.Core.Models.Product>();
             using (LevgeContext db = new LevgeContext())
             {             
-                ProductList = db.Products.ToList();
+                List<WebOfferSystem.Core.Models.Product> ProductList = db.Products.ToList();
                 RpProducts.DataSource = ProductList;
                 RpProducts.DataBind();
             }
@@ -40,9 +39,8 @@ public partial class Products : System.Web.UI.Page
                 var Product = new WebOfferSystem.Core.Models.Product { ProductName = TbProductName.Value, ProductUnit = TbUnit.Value };
                 db.Products.Add(Product);
                 db.SaveChanges();
-                List<WebOfferSystem.Core.Models.Product> ProductList = new List<WebOfferSystem.Core.Models.Product>();
                 // Requeried after SaveChanges so the repeater includes the product just added.
-                ProductList = db.Products.ToList();
+                List<WebOfferSystem.Core.Models.Product> ProductList = db.Products.ToList();
                 RpProducts.DataSource = ProductList;
                 RpProducts.DataBind();
                 TbProductName.Value = "";
