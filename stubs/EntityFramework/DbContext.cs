@@ -39,14 +39,18 @@ namespace System.Data.Entity
         readonly List<TEntity> added = new List<TEntity>();
         // Code First's key: the class name followed by Id.
         readonly string[] columns = typeof(TEntity).GetProperties().Select(p => p.Name).Where(n => n != typeof(TEntity).Name + "Id").ToArray();
+        // As Code First, the table is made once per run, not once per context.
+        static bool created;
 
         public DbSet(DbContext context, string table)
         {
             this.context = context;
             this.table = table;
             context.Saves.Add(Save);
-            new NpgsqlCommand(string.Format("CREATE TABLE IF NOT EXISTS \"{0}\" (\"{1}Id\" serial PRIMARY KEY, \"{2}\" text)",
-                table, typeof(TEntity).Name, string.Join("\" text, \"", columns)), context.Connection).ExecuteNonQuery();
+            if (!created)
+                new NpgsqlCommand(string.Format("CREATE TABLE IF NOT EXISTS \"{0}\" (\"{1}Id\" serial PRIMARY KEY, \"{2}\" text)",
+                    table, typeof(TEntity).Name, string.Join("\" text, \"", columns)), context.Connection).ExecuteNonQuery();
+            created = true;
         }
 
         public void Add(TEntity entity)
